@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class GroundScript : MonoBehaviour {
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+    void OnCollisionEnter2D(Collision2D other)
+    {
+        if (other.gameObject.tag == "fruits")
+        {
+        }
+    }
+}
