@@ -11,7 +11,8 @@ public class AgainResetValue : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-
+        spring = stone.GetComponent<SpringJoint2D>();
+        resetSpeedSqr = resetSpeed * resetSpeed;
     }
 
     // Update is called once per frame
