@@ -67,13 +67,16 @@ public static class Opening
         var click = cutting.bg.GetComponent<ClickSetPosition>();
         Until(() => click.coroutineScript != null, 10);
         Host.MouseDown(Aim(cutting.Tool1.transform.position));
+        bool allDown = true;
         for (int i = 0; i < 3; i++)
         {
             Host.MouseMove(Aim(GameObject.Find("tree" + (i + 1) + "Rect").transform.position));
-            if (Until(() => trees[i].transform.localRotation == Quaternion.Euler(0, 0, falls[i]), 30)) Console.WriteLine(trees[i].name + " falls");
+            bool down = Until(() => trees[i].transform.localRotation == Quaternion.Euler(0, 0, falls[i]), 30);
+            if (down) Console.WriteLine(trees[i].name + " falls");
+            allDown &= down;
         }
         Host.MouseUp();
-        return Enumerable.Range(0, 3).All(i => trees[i].transform.localRotation == Quaternion.Euler(0, 0, falls[i]));
+        return allDown;
     }
 
     /// <summary>Runs frames until done, for at most that many seconds.</summary>
