@@ -46,6 +46,15 @@ public class GameManagerTests
         Assert.Same(target, listener.heard[3]);
         Assert.Equal(target.transform.position, moved.transform.position);
         Assert.Equal(120f, turned.transform.eulerAngles.z, 3);
+        var knob = Make("knob");
+        var quarter = Make("quarter");
+        quarter.transform.eulerAngles = new Vector3(0, 0, 90);
+        manager.RotateToObjectBy(knob, quarter.transform, 1, 0, "linear", "none", "Done", listener.gameObject);
+        manager.RotateToObjectBy(turned, quarter.transform, 1, 0, "linear", "none", "not", listener.gameObject);
+        Host.Run(1.1f);
+        Assert.Equal("done", listener.heard[4]);
+        Assert.Equal(90f, knob.transform.eulerAngles.z, 3);
+        Assert.Equal(210f, turned.transform.eulerAngles.z, 3);
     }
 
     [Fact]
