@@ -73,12 +73,12 @@ public class CranScript : MonoBehaviour
     void FixedUpdate()
     {
         if(kundaPosition == true && kundaValue == 1) {
-            Vector2 step = new Vector2(0, (speed.y * Time.deltaTime));
+            Vector2 step = new Vector2(0, speed.y);
             step *= Time.deltaTime;
             kunda.transform.Translate(step);
         }
         if(kundaPosition == false && kundaValue == 0) {
-            Vector2 step = new Vector2(0, (-speed.y * Time.deltaTime));
+            Vector2 step = new Vector2(0, -speed.y);
             step *= Time.deltaTime;
             kunda.transform.Translate(step);
         }

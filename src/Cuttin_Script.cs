@@ -35,7 +35,7 @@ public class Cuttin_Script : MonoBehaviour {
             Destroy(Tool1.GetComponent<PropertiesAndCoroutine>());
             GameManager.Instance.AudioStop(machineSound);
 			GameManager.Instance.AudioPlay(actionCompleteSound1);
-			GameManager.Instance.AudioPlay(actionCompleteSound1);
+			GameManager.Instance.AudioPlay(actionCompleteSound2);
             GameManager.Instance.ItweenStop(Tool1);
             GameManager.Instance.MoveToValue(Tool1, -10, Tool1.transform.position.y, 2f, 1f, "easeinoutback", "none", "SceneComplete", this.gameObject);
             machineRun = false;

@@ -78,7 +78,7 @@ public class GameManager{
 	}
 	
 	public void RotateToObject(GameObject moveObject, Transform destinationObject , float timeValue , float delayValue , string easeType , string loopType , string functionName , GameObject gameObject){
-		iTween.RotateTo(moveObject,iTween.Hash("Rotation",destinationObject.rotation ,"time" , timeValue , "delay" , delayValue  ,"easeType" , easeType , "looptype" , loopType ,"OnComplete" , functionName , "OnCompleteTarget",gameObject));
+		iTween.RotateTo(moveObject,iTween.Hash("Rotation",destinationObject.eulerAngles ,"time" , timeValue , "delay" , delayValue  ,"easeType" , easeType , "looptype" , loopType ,"OnComplete" , functionName , "OnCompleteTarget",gameObject));
 	}
 
 	public void RotateToValueBy(GameObject moveObject , float xValue ,float yValue , float zValue, float timeValue , float delayValue , string easeType , string loopType , string functionName , GameObject gameObject){
@@ -89,7 +89,8 @@ public class GameManager{
 	}
 	
 	public void RotateToObjectBy(GameObject moveObject, Transform destinationObject , float timeValue , float delayValue , string easeType , string loopType , string functionName , GameObject gameObject){
-		iTween.RotateBy(moveObject,iTween.Hash("Rotation",destinationObject.rotation ,"time" , timeValue , "delay" , delayValue  ,"easeType" , easeType , "looptype" , loopType ,"OnComplete" , functionName , "OnCompleteTarget",gameObject));
+		// amount is in whole turns, as RotateToValueBy's values are.
+		iTween.RotateBy(moveObject,iTween.Hash("amount",destinationObject.eulerAngles / 360f ,"time" , timeValue , "delay" , delayValue  ,"easeType" , easeType , "looptype" , loopType ,"OnComplete" , functionName , "OnCompleteTarget",gameObject));
 	}
 
 	//Scale 
@@ -154,7 +155,7 @@ public class GameManager{
 
 	}
 
-	public void CreateObject(GameObject[] array , GameObject[] positionStore , GameObject tempObject){
+	public void CreateObject(GameObject[] array , ref GameObject[] positionStore , GameObject tempObject){
 		positionStore = new GameObject[array.Length];
 		Debug.Log (positionStore.Length);
 		for(int i = 0; i<array.Length;i++){

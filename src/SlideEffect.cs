@@ -26,15 +26,15 @@ public class SlideEffect : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// axis is used as the tween key, so it must be x, y or z. The component removes itself time
-	/// seconds after the rotation starts.
+	/// axis is used as the tween key, so it must be x, y or z. The component removes itself once
+	/// the rotation is done, as a speed may make it take longer than time.
 	/// </summary>
 	IEnumerator slideEffect(float angle , float time , float speed , string axis)
 	{
 		isSlideEffectDone = false;
 		yield return new WaitForSeconds(0.5f);
 		iTween.RotateTo(this.gameObject,iTween.Hash(axis,angle,"time",time,"speed",speed,"onComplete","rotateDone","onCompleteTarget",this.gameObject)); 
-		yield return new WaitForSeconds(time);
+		while (!isSlideEffectDone) yield return null;
 		Destroy(this.gameObject.GetComponent<SlideEffect>());
 	}
 

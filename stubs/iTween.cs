@@ -33,7 +33,7 @@ public class iTween : MonoBehaviour
 
     public static void MoveTo(GameObject target, Hashtable args) { Add(target, "MoveTo", "position", args); }
     public static void RotateTo(GameObject target, Hashtable args) { Add(target, "RotateTo", "rotation", args); }
-    /// <summary>x, y and z in whole turns from where the object is, or a given rotation's angles added to it.</summary>
+    /// <summary>x, y and z, or an amount's, in whole turns from where the object is.</summary>
     public static void RotateBy(GameObject target, Hashtable args) { Add(target, "RotateBy", "rotation", args); }
     public static void ScaleTo(GameObject target, Hashtable args) { Add(target, "ScaleTo", "scale", args); }
     /// <summary>The shakes' x, y and z are how far each axis may stray; the value returns to where it started.</summary>
@@ -105,10 +105,11 @@ public class iTween : MonoBehaviour
         tween.from = Get(tween.property);
         var given = new Vector3(Number(args, "x", 0), Number(args, "y", 0), Number(args, "z", 0));
         if (tween.shake) tween.to = given;
-        else if (tween.method == "RotateBy") tween.to = tween.from + (args.Contains("rotation") ? ((Quaternion)args["rotation"]).eulerAngles : given * 360);
+        else if (tween.method == "RotateBy") tween.to = tween.from + (args.Contains("amount") ? (Vector3)args["amount"] : given) * 360;
         else if (args.Contains("position")) tween.to = (Vector3)args["position"];
         else if (args.Contains("scale")) tween.to = (Vector3)args["scale"];
-        else if (args.Contains("rotation")) tween.to = ((Quaternion)args["rotation"]).eulerAngles;
+        // A rotation is Euler angles; one given in another form leaves the object where it is.
+        else if (args.Contains("rotation")) tween.to = args["rotation"] is Vector3 ? (Vector3)args["rotation"] : tween.from;
         else tween.to = new Vector3(Number(args, "x", tween.from.x), Number(args, "y", tween.from.y), Number(args, "z", tween.from.z));
         // With a speed, the time follows from the distance to cover.
         if (args.Contains("speed")) tween.time = Vector3.Distance(tween.from, tween.to) / Number(args, "speed", 1);

@@ -60,13 +60,13 @@ public class CraneTests
         crane.gameObject.SendMessage("UpSideScale");
         Assert.True(Kinematic(crane));
         Host.Run(1);
-        Assert.Equal(0.04f, crane.kunda.transform.position.y, 4);
+        Assert.Equal(2f, crane.kunda.transform.position.y, 4);
         crane.gameObject.SendMessage("DownSideScale");
         Host.Run(0.5f);
-        Assert.Equal(0.02f, crane.kunda.transform.position.y, 4);
+        Assert.Equal(1f, crane.kunda.transform.position.y, 4);
         crane.gameObject.SendMessage("WireStop");
         Host.Run(0.5f);
-        Assert.Equal(0.02f, crane.kunda.transform.position.y, 4);
+        Assert.Equal(1f, crane.kunda.transform.position.y, 4);
         Assert.False(Kinematic(crane));
 
         crane.Hole1();

@@ -71,8 +71,10 @@ public class GameManagerTests
         manager.AudioStop(sound);
         manager.PartilcesStop(particles);
         Assert.False(sound.audio.isPlaying || particles.particleSystem.isPlaying);
-        manager.CreateObject(new[] { Make("a", 1, 2), Make("b", 3, 4) }, null, Make("marker"));
-        Assert.Equal(new Vector3(3, 4, 0), GameObject.Find("object1").transform.position);
+        GameObject[] copies = null;
+        manager.CreateObject(new[] { Make("a", 1, 2), Make("b", 3, 4) }, ref copies, Make("marker"));
+        Assert.Equal("object1", copies[1].name);
+        Assert.Equal(new Vector3(3, 4, 0), copies[1].transform.position);
         var sprite = Add<tk2dSprite>("sprite", 0, 0);
         sprite.Collection.spriteNames.AddRange(new[] { "img1", "wood1" });
         manager.SpriteChange(sprite.gameObject, "wood1");
