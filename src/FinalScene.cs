@@ -21,7 +21,7 @@ public class FinalScene : MonoBehaviour {
         objects = new GameObject[buttons.Length];
         for (int i = 0; i < buttons.Length; i++)
         {
-            objects[i] = (GameObject)Instantiate(tempObject, buttons[i].transform.position, Quaternion.identity) as GameObject;
+            objects[i] = Instantiate(tempObject, buttons[i].transform.position, Quaternion.identity) as GameObject;
             objects[i].name = "object" + i;
         }
         fruitArray = GameObject.FindGameObjectsWithTag("spriteChange");

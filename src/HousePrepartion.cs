@@ -27,7 +27,7 @@ public class HousePrepartion : MonoBehaviour
 		for (int i = 0; i < Array.Length; i++)
 		{
 			
-			arrayPosition[i] = (GameObject)Instantiate(tempObject, Array[i].transform.position, Quaternion.identity) as GameObject;
+			arrayPosition[i] = Instantiate(tempObject, Array[i].transform.position, Quaternion.identity) as GameObject;
 			arrayPosition[i].name = "object" + i;
 			
 		}

@@ -14,7 +14,7 @@ public class Main_Manue : MonoBehaviour
 		for (int i = 0; i < Array.Length; i++)
 		{
 			
-			arrayPosition[i] = (GameObject)Instantiate(tempObject, Array[i].transform.position, Quaternion.identity) as GameObject;
+			arrayPosition[i] = Instantiate(tempObject, Array[i].transform.position, Quaternion.identity) as GameObject;
 			arrayPosition[i].name = "object" + i;
 			
 		}
