@@ -20,8 +20,6 @@ public class ClickSetPosition : MonoBehaviour
         {
             offset = coroutineScript.gameObject.transform.position -
                 Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
-            Vector3 vv = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-            Vector3 targetPointInWorld = Camera.main.ScreenToWorldPoint(vv);
 
 
             if (Application.loadedLevel == 1 && coroutineScript.gameObject.name == "tool")
@@ -488,8 +486,6 @@ public class ClickSetPosition : MonoBehaviour
     }
     void OnMouseUp()
     {
-        Vector3 vv = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-        Vector3 targetPointInWorld = Camera.main.ScreenToWorldPoint(vv);
         Screen.showCursor = true;
         if (coroutineScript != null)
         {
