@@ -31,7 +31,7 @@ public class CranScript : MonoBehaviour
 
     void Start()
     {
-        LinerRendere();
+        SetLineStarts();
         kundaValue = 2;
         holeNumber = 0;
         buttonScript.Buttons_Coming();
@@ -63,9 +63,9 @@ public class CranScript : MonoBehaviour
     {
         line1.SetPosition(1, lineAttach1.transform.position);
         line2.SetPosition(1, lineAttach2.transform.position);
-        LinerRendere();
+        SetLineStarts();
     }
-    void LinerRendere()
+    void SetLineStarts()
     {
         line1.SetPosition(0, line1StartingOrigin.transform.position);
         line2.SetPosition(0, line2StartingOrigin.transform.position);

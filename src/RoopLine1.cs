@@ -8,16 +8,16 @@ public class RoopLine1 : MonoBehaviour {
     // Use this for initialization
     void Start()
     {
-        LinerRendere();
+        SetLineStart();
     }
 
     // Update is called once per frame
     void Update()
     {
         lineToBulb.SetPosition(1, Pot.transform.position);
-        LinerRendere();
+        SetLineStart();
     }
-    void LinerRendere()
+    void SetLineStart()
     {
         lineToBulb.SetPosition(0, lineStartingOrigin.transform.position);
     }
