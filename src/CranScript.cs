@@ -12,8 +12,8 @@ public class CranScript : MonoBehaviour
     public GameObject kunda;
     public GameObject wire1;
     public GameObject wire2;
-    private int kundaValue;
-    private bool kundaPosition;
+    private int kundaMotion;
+    private bool kundaGoingUp;
     public GameObject hole;
     public GameObject hole1;
     public GameObject hole2;
@@ -32,7 +32,7 @@ public class CranScript : MonoBehaviour
     void Start()
     {
         SetLineStarts();
-        kundaValue = 2;
+        kundaMotion = 2;
         holeNumber = 0;
         buttonScript.Buttons_Coming();
         GameManager.Instance.MoveToObject(hole,holePosition.transform,3f,1f,"easeoutbounce","none","Hole",this.gameObject);
@@ -72,12 +72,12 @@ public class CranScript : MonoBehaviour
     }
     void FixedUpdate()
     {
-        if(kundaPosition == true && kundaValue == 1) {
+        if(kundaGoingUp == true && kundaMotion == 1) {
             Vector2 step = new Vector2(0, speed.y);
             step *= Time.deltaTime;
             kunda.transform.Translate(step);
         }
-        if(kundaPosition == false && kundaValue == 0) {
+        if(kundaGoingUp == false && kundaMotion == 0) {
             Vector2 step = new Vector2(0, -speed.y);
             step *= Time.deltaTime;
             kunda.transform.Translate(step);
@@ -106,16 +106,16 @@ public class CranScript : MonoBehaviour
     }
     void UpSideScale()
     {
-        kundaPosition = true;
-        kundaValue = 1;
+        kundaGoingUp = true;
+        kundaMotion = 1;
         for(int i = 0; i < trainingScript.things.Length; i++) {
             trainingScript.things[i].GetComponent<Rigidbody2D>().isKinematic = true;
         }
     }
     void DownSideScale()
     {
-        kundaPosition = false;
-        kundaValue = 0;
+        kundaGoingUp = false;
+        kundaMotion = 0;
         for(int i = 0; i < trainingScript.things.Length; i++) {
             trainingScript.things[i].GetComponent<Rigidbody2D>().isKinematic = true;
         }
@@ -125,6 +125,6 @@ public class CranScript : MonoBehaviour
         for(int i = 0; i < trainingScript.things.Length; i++) {
             trainingScript.things[i].GetComponent<Rigidbody2D>().isKinematic = false;
         }
-        kundaValue = 2;
+        kundaMotion = 2;
     }
 }
