@@ -8,7 +8,7 @@ public class FinalScript : MonoBehaviour {
 	public GameObject particles1;
 	// Use this for initialization
 	void Start () {
-		InvokeRepeating ("RandomNumber", 1, 6);
+		InvokeRepeating ("ShakeTreeAndPlaySound", 1, 6);
 		button_Script.Buttons_Coming ();
 		GameManager.Instance.ShakeToValueScale(redHouse,0.02f,0.02f,0.01f,3f,0.7f,"linear","PingPong","not",this.gameObject);
 		GameManager.Instance.ShakeToValueScale(tree,0.02f,0.02f,0.01f,6f,0.7f,"linear","none","not",this.gameObject);
@@ -20,7 +20,7 @@ public class FinalScript : MonoBehaviour {
 	
 
 	}
-	void RandomNumber()
+	void ShakeTreeAndPlaySound()
 	{
 		GameManager.Instance.ShakeToValueScale(tree,0.01f,0.01f,0.01f,2f,0f,"linear","none","not",this.gameObject);
 		GameManager.Instance.AudioPlay (sounds [5]);
