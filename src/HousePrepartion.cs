@@ -41,13 +41,13 @@ public class HousePrepartion : MonoBehaviour
     {
 
     }
-    public void AddDrag(GameObject tool1)
+    public void AddDrag(GameObject part)
     {
 		GameManager.Instance.ParticlesPlay (partilce2);
-		GameManager.Instance.ShakeToValueScale(tool1,0.03f,0.03f,0.01f,3f,0.1f,"linear","PingPong","not",this.gameObject);
+		GameManager.Instance.ShakeToValueScale(part,0.03f,0.03f,0.01f,3f,0.1f,"linear","PingPong","not",this.gameObject);
         Debug.Log("jordannnnnnnnnnnnnnnnnnn");
-        tool1.AddComponent<PropertiesAndCoroutine>();
-        bg.GetComponent<ClickSetPosition>().coroutineScript = tool1.GetComponent<PropertiesAndCoroutine>();
+        part.AddComponent<PropertiesAndCoroutine>();
+        bg.GetComponent<ClickSetPosition>().coroutineScript = part.GetComponent<PropertiesAndCoroutine>();
     }
    void Part1()
     {
